@@ -47,11 +47,11 @@ namespace PaletteControl
         /// </summary>
         private void UserControl1_Paint(object sender, PaintEventArgs e)
         {
-            // Sizes come from the clip rectangle, so the bar and stops are laid out across the
-            // area being repainted. Refresh repaints the whole control.
+            // Sizes come from the control itself, the geometry that Click and MouseMove use, so a
+            // partial repaint draws its part of the same layout.
             float height, width;
-            height = e.ClipRectangle.Height;
-            width = e.ClipRectangle.Width;
+            height = this.Height;
+            width = this.Width;
 
             //Draws bar
             for (int i = 0; i < 255; i++)
