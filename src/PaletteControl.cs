@@ -58,14 +58,16 @@ namespace PaletteControl
             {
                 // The bar has 255 strips, one per palette entry, each width / 255 wide. At width
                 // 392 each strip is about 1.54 px and entry 254 starts near x 390.5.
-                e.Graphics.FillRectangle(new SolidBrush(cp.getColor(i)), i * width / 255, 1, width / 255, height / 2);
+                using (SolidBrush brush = new SolidBrush(cp.getColor(i)))
+                    e.Graphics.FillRectangle(brush, i * width / 255, 1, width / 255, height / 2);
             }
 
             //Draws the modifier elements
             foreach (int i in cp.getFixedList())
             {   
                 //Draws the element itself
-                e.Graphics.FillRectangle(new SolidBrush(cp.getColor(i)), i * width / 255 - ModifierSize / 2, height / 2, ModifierSize, height / 2);
+                using (SolidBrush brush = new SolidBrush(cp.getColor(i)))
+                    e.Graphics.FillRectangle(brush, i * width / 255 - ModifierSize / 2, height / 2, ModifierSize, height / 2);
 
                 //Draws the element border
                 e.Graphics.DrawRectangle(Pens.Black, i * width / 255 - ModifierSize / 2, height / 2, ModifierSize, height / 2);
