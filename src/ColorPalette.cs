@@ -127,9 +127,9 @@ namespace PaletteControl
 
                 // Sorting a list without duplicates makes upper - lower at least 1. Slopes may be
                 // negative: R from 200 to 100 over 10 entries gives -10 per step.
-                float coefR = (float)(upperC.R - lowerC.R) / (float)(upper - lower);
-                float coefG = (float)(upperC.G - lowerC.G) / (float)(upper - lower);
-                float coefB = (float)(upperC.B - lowerC.B) / (float)(upper - lower);
+                float coefR = (float)(upperC.R - lowerC.R) / (upper - lower);
+                float coefG = (float)(upperC.G - lowerC.G) / (upper - lower);
+                float coefB = (float)(upperC.B - lowerC.B) / (upper - lower);
 
                 // Stops themselves are never rewritten, and adjacent stops leave nothing to fill.
                 // The (int) cast truncates toward zero, which keeps each channel between the two

@@ -149,8 +149,8 @@ namespace PaletteControl
         /// </summary>
         private void PaletteControl_MouseMove(object sender, MouseEventArgs e)
         {
-            int X = ((MouseEventArgs)e).X;
-            int Y = ((MouseEventArgs)e).Y;
+            int X = e.X;
+            int Y = e.Y;
 
             // Height / 2 is integer division. With Height 61 the split is at 30, and Y == 30
             // belongs to neither half, here or in the click test.
